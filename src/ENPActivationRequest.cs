@@ -4,7 +4,8 @@ using System.Runtime.Serialization;
 
 // ReSharper disable once CheckNamespace
 namespace ENPMessagingContract
-{ public class ENPActivationRequest : ENPRequest
+{ [DataContract]
+    public class ENPActivationRequest : ENPRequest
     {
         /// <summary>
         /// Marked required, so the data contract serializer rejects a message that lacks this

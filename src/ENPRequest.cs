@@ -14,6 +14,7 @@ namespace ENPMessagingContract
     [XmlInclude(typeof(ENPActivationRequest))]
     [XmlInclude(typeof(ENPUpdatesRequest))]
     [XmlInclude(typeof(ENPConfigurationSettingsRequest))]
+    [DataContract]
 
     public abstract class ENPRequest
     {

@@ -12,6 +12,7 @@ namespace ENPMessagingContract
     [XmlInclude(typeof(ENPActivationResponse))]
     [XmlInclude(typeof(ENPUpdatesResponse))] 
     [XmlInclude(typeof(ENPConfigurationSettingsResponse))]
+    [DataContract]
 
     public abstract class ENPResponse
     {

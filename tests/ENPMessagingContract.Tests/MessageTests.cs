@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
 using System.ServiceModel.Description;
+using System.Xml.Linq;
 using System.Xml.Serialization;
 using Xunit;
 
@@ -35,6 +38,8 @@ namespace ENPMessagingContract.Tests
             response.System = ENPEnums.SystemType.Failure;
             response.ProcessResult = ENPEnums.ProcessResult.Failure;
             response.WeekNo = 50;
+            response.Message = "expired";
+            response.ErrorCode = 7;
             response.LicenceExpiryDate = expires ? When : (DateTime?)null;
             return response;
         }
@@ -55,6 +60,21 @@ namespace ENPMessagingContract.Tests
             return serializer.Deserialize(stream);
         }
 
+        // Writes the message with DataContractSerializer, drops the named elements and reads it back.
+        static object ReadWithout(object message, params string[] names)
+        {
+            var serializer = new DataContractSerializer(message.GetType());
+            var stream = new MemoryStream();
+            serializer.WriteObject(stream, message);
+            stream.Position = 0;
+            var xml = XDocument.Load(stream);
+            xml.Root.Elements().Where(e => names.Contains(e.Name.LocalName)).Remove();
+            stream = new MemoryStream();
+            xml.Save(stream);
+            stream.Position = 0;
+            return serializer.ReadObject(stream);
+        }
+
         [Theory]
         [InlineData("activation")]
         [InlineData("updates")]
@@ -73,6 +93,42 @@ namespace ENPMessagingContract.Tests
         {
             var response = Response(kind, expires);
             AssertSameMembers(response, XmlRoundTrip(typeof(ENPResponse), response));
+        }
+
+        [Theory]
+        [InlineData("activation")]
+        [InlineData("updates")]
+        [InlineData("settings")]
+        public void DataContractsRoundTripEachKind(string kind)
+        {
+            object request = Request(kind), response = Response(kind, true);
+            AssertSameMembers(request, ReadWithout(request));
+            AssertSameMembers(response, ReadWithout(response));
+        }
+
+        [Theory]
+        [InlineData("updates", "Username")]
+        [InlineData("settings", "PasswordHash")]
+        [InlineData("activation", "MachineId")]
+        [InlineData("activation", "UPN")]
+        public void DataContractsRejectAMissingRequiredMember(string kind, string member)
+        {
+            Assert.Throws<SerializationException>(() => ReadWithout(Request(kind), member));
+        }
+
+        [Fact]
+        public void DataContractsDefaultAbsentOptionalMembers()
+        {
+            var request = (ENPRequest)ReadWithout(Request("updates"), "RequestDateTime", "Sequence", "Version", "Language");
+            Assert.Equal(DateTime.MinValue, request.RequestDateTime);
+            Assert.Equal(0, request.Sequence);
+            Assert.Null(request.Version);
+            Assert.Null(request.Language);
+
+            var response = (ENPResponse)ReadWithout(Response("updates", true), "Message", "ErrorCode", "LicenceExpiryDate");
+            Assert.Null(response.Message);
+            Assert.Equal(0, response.ErrorCode);
+            Assert.Null(response.LicenceExpiryDate);
         }
 
         [Fact]
