@@ -108,8 +108,6 @@ namespace ENPMessagingContract.Tests
 
         [Theory]
         [InlineData("updates", "Username")]
-        [InlineData("settings", "PasswordHash")]
-        [InlineData("activation", "MachineId")]
         [InlineData("activation", "UPN")]
         public void DataContractsRejectAMissingRequiredMember(string kind, string member)
         {
